@@ -59,7 +59,7 @@ public class Elv1U_Anime_Sc : MonoBehaviour {
 				sound01.PlayOneShot (sound01.clip);
 				break;
 			case 56:
-				MapCv.transform.localPosition = new Vector3 (-4000f, 6000f, 0f);
+				MapCv.transform.localPosition = new Vector3 (0f, 16500f, 0f);
 				// Setting elv_d to 2 here makes every later ride run at double speed.
 				g_root.save_on = 0;
 				g_root.elv_d = 2;

@@ -1285,6 +1285,7 @@ public class game_main : MonoBehaviour {
 		AllMap.transform.localPosition = new Vector3(-9000, 12000, 0);
 		Elv1UAnime.SetActive(true);
 		g_root.ichi = 111;
+		g_root.back_ichi= 111;
 		g_root.move_r = 49;
 		g_root.move_l = 52;
 		g_root.move_d = 0;
@@ -1401,6 +1402,7 @@ public class game_main : MonoBehaviour {
 		AllMap.transform.localPosition = new Vector3(0, 15000, 0);
 		Elv3DAnime.SetActive(true);
 		g_root.ichi = 45;
+		g_root.back_ichi= 45;
 		g_root.move_r = 33;
 		g_root.move_l = 38;
 		g_root.move_d = 0;
