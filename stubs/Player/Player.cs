@@ -122,9 +122,9 @@ public class Player {
 					break;
 				}
 				if (started.Add (script)) {
-					Call (script, script.GetType ().GetMethod ("Start", BindingFlags.NonPublic | BindingFlags.Instance));
+					Call (script, script.GetType ().GetMethod ("Start", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance));
 				}
-				Call (script, script.GetType ().GetMethod ("Update", BindingFlags.NonPublic | BindingFlags.Instance));
+				Call (script, script.GetType ().GetMethod ("Update", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance));
 			}
 		}
 		if (SceneManager.sceneAsked == null) {
