@@ -65,7 +65,6 @@ public class LockTests {
 	[Fact]
 	public void PanelBox_OpensForPanelsOneTwoThree () {
 		Play play = Play.Loaded ("ichi=11 item_e=1 item_f=1 item_g=1");
-		play.Tap ();
 		Assert.Equal ("", play.Tap ("nn011_panel_a"));
 		Assert.Contains ("sound game_main#4", play.Tap ("Icon_F", "nn011_panel_a"));
 		Assert.Equal ((2, 2), (g_root.panel_set_a, g_root.item_f));

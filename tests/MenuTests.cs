@@ -46,7 +46,6 @@ public class MenuTests {
 		Assert.Equal (Play.Cell (21000, 0), play.At ("ItemUpWindow"));
 		play.Tap ("ContinueGame");
 		Assert.Equal (Play.Cell (0, 0), play.At ("ItemUpWindow"));
-		play.Tap ();
 		Assert.Equal ("open https://www.iphoroid.jp/appli/detail/3921\nopen http://escape-portal.example/archives/13979728.html\nopen https://play.google.com/store/apps/dev?id=DEVELOPER_ID_PLACEHOLDER/\n",
 			play.Tap ("WalkThrough_iPhoroid", "Portal_Dasyutu", "Galverex_List"));
 		play.Tap ("CloseGame");

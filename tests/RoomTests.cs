@@ -55,7 +55,6 @@ public class RoomTests {
 	[Fact]
 	public void PickingUp_TakesEachItemOnce () {
 		Play play = Play.Loaded ("ichi=33 back_ichi=33");
-		play.Tap ();
 		Assert.Equal ("sound game_main#1\nItemUpWindow at (2000, 0, 0)\nhidden Chair_B_S\nhidden Chair_B\nshown ItemICon_B\n", play.Tap ("nn033_chair_b"));
 		Assert.Equal (1, g_root.item_b);
 		play.Tap ("itemUPback");
