@@ -4,10 +4,12 @@ using UnityEngine.SceneManagement;
 public class End_TItle : MonoBehaviour {
 
 	public GameObject BgmCt;
-	int width = Screen.width;
-	int height = Screen.height;
+	int width;
+	int height;
 
 	void Start () {
+		width = Screen.width;
+		height = Screen.height;
 		if (g_root.se_on == 0){
 			BgmCt.SetActive (true);
 		}

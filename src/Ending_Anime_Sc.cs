@@ -6,12 +6,14 @@ public class Ending_Anime_Sc : MonoBehaviour {
 	public GameObject MapCv;
 
 	int kaunto;
-	int width = Screen.width;
-	int height = Screen.height;
+	int width;
+	int height;
 
 	AudioSource sound01;
 
 	void Start () {
+		width = Screen.width;
+		height = Screen.height;
 		AudioSource[] audios = GetComponents<AudioSource>();
 		sound01 = audios [0];
 	}

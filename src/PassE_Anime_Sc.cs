@@ -29,22 +29,22 @@ public class PassE_Anime_Sc : MonoBehaviour {
 			MapCv.transform.localPosition = new Vector3 (-2000f, 18000f, 0f);
 			break;
 		case 16:
-			MapCv.transform.localPosition = new Vector3 (-2000f, 18000f, 0f);
+			MapCv.transform.localPosition = new Vector3 (-3000f, 18000f, 0f);
 			break;
 		case 21:
-			MapCv.transform.localPosition = new Vector3 (-3000f, 18000f, 0f);
+			MapCv.transform.localPosition = new Vector3 (-2000f, 18000f, 0f);
 			break;
 		case 26:
-			MapCv.transform.localPosition = new Vector3 (-2000f, 18000f, 0f);
+			MapCv.transform.localPosition = new Vector3 (-3000f, 18000f, 0f);
 			break;
 		case 31:
-			MapCv.transform.localPosition = new Vector3 (-3000f, 18000f, 0f);
-			break;
-		case 36:
 			MapCv.transform.localPosition = new Vector3 (-2000f, 18000f, 0f);
 			break;
-		case 41:
+		case 36:
 			MapCv.transform.localPosition = new Vector3 (-3000f, 18000f, 0f);
+			break;
+		case 41:
+			MapCv.transform.localPosition = new Vector3 (-2000f, 18000f, 0f);
 			break;
 		case 51:
 			MapCv.transform.localPosition = new Vector3 (-3000f, 9000f, 0f);

@@ -62,14 +62,15 @@ public class g_root : MonoBehaviour {
 	public AudioSource sound01;
 
 	/// <summary>
-	/// Read once when the component is created, so a later rotation does not change the scene
-	/// choice.
+	/// Read once in Start, so a later rotation does not change the scene choice.
 	/// </summary>
-	int width = Screen.width;
-	int height = Screen.height;
+	int width;
+	int height;
 
 	// Use this for initialization
 	void Start () {
+		width = Screen.width;
+		height = Screen.height;
 		sound01 = GetComponent<AudioSource>();
 		// Only the first touch is reported.
 		Input.multiTouchEnabled = false;

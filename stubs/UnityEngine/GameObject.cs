@@ -12,6 +12,9 @@ namespace UnityEngine {
 		bool active = true;
 		List<Component> components = new List<Component> ();
 
+		// Set while a component is being built, when the engine refuses some reads (see Screen).
+		internal static bool building;
+
 		public GameObject (string name) {
 			this.name = name;
 		}
@@ -26,7 +29,9 @@ namespace UnityEngine {
 		}
 
 		public Component AddComponent (Type componentType) {
+			building = true;
 			Component component = (Component) Activator.CreateInstance (componentType);
+			building = false;
 			component.gameObject = this;
 			components.Add (component);
 			return component;

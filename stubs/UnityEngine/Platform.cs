@@ -7,11 +7,31 @@ using System.Linq;
 
 namespace UnityEngine {
 
-	// Plain values that the player sets before it creates any script.
+	// Plain values that the player sets before it creates any script. As in the engine, a script
+	// may not read them while it is being built (in a field initializer): the read is refused with
+	// an error and gives 0.
 	public static class Screen {
 
-		public static int width { get; set; }
-		public static int height { get; set; }
+		static int widthSet;
+		static int heightSet;
+
+		public static int width {
+			get { return Read ("width", widthSet); }
+			set { widthSet = value; }
+		}
+
+		public static int height {
+			get { return Read ("height", heightSet); }
+			set { heightSet = value; }
+		}
+
+		static int Read (string name, int value) {
+			if (GameObject.building) {
+				Console.WriteLine ("error: Screen." + name + " can't be read while a script is built; read it in Awake or Start");
+				return 0;
+			}
+			return value;
+		}
 	}
 
 	public static class Input {
