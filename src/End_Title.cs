@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public class End_TItle : MonoBehaviour {
+public class End_Title : MonoBehaviour {
 
 	public GameObject BgmCt;
 	int width;

@@ -17,7 +17,7 @@ public class Player {
 		{ "g_root", (typeof (g_root), 1) },
 		{ "game_main", (typeof (game_main), 16) },
 		{ "AdMobVideo_Sc", (typeof (AdMobVideo_Sc), 0) },
-		{ "End_TItle", (typeof (End_TItle), 0) },
+		{ "End_Title", (typeof (End_Title), 0) },
 		{ "DoorAnime", (typeof (Door_Anime), 6) },
 		{ "StickAnime", (typeof (StickAnime_Sc), 4) },
 		{ "Elv1UAnime", (typeof (Elv1U_Anime_Sc), 1) },
@@ -162,7 +162,7 @@ public class Player {
 			break;
 		case "Ending":
 		case "Ending_B":
-			Make ("End_TItle");
+			Make ("End_Title");
 			break;
 		}
 		Console.WriteLine ("scene " + name);
